@@ -1,0 +1,11 @@
+using System.Net.Security;
+
+namespace webServiceBase
+{
+    public class Service
+    {
+        public Handler handler;
+
+        public Service() { }
+    }
+}
