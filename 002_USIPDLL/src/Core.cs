@@ -21,6 +21,7 @@ namespace USIP_DLL
         public System.Timers.Timer aTimer;
         public Core()
         {
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
             // Setjum upp timer til að kalla á PING
             aTimer = new System.Timers.Timer(100000);
             // Búum til function link fyrir timer inn á onTimedEvent fallið
