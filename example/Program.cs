@@ -1,6 +1,9 @@
 // Does the till program's part (there is no COM here): creates each part's public classes and calls them.
-// Usage: Example POS_ADDRESS AMOUNT, for instance: Example localhost:5100 250000
+// Usage: Example POS_ADDRESS AMOUNT WS_ADDRESS USER PASSWORD
+//   for instance: Example localhost:5100 250000 https://localhost:5443/ apotek leyndo
 using System;
+using System.Text;
+using SI;
 using USIP_DLLAM;
 
 static class Program
@@ -13,5 +16,32 @@ static class Program
         if (pos.GetReceiptFirstLine())
             do Console.WriteLine("  " + pos.GetReceiptCurrentLine()); while (pos.GetReceiptNextLine());
         pos.Disconnect();
+
+        string ws = args[2], user = args[3], password = args[4];
+        SIWrapper.Profun(out var profun, ws, user, password, user);
+        Console.WriteLine("SI Profun: " + Result(profun.Result) + " radnumer_si " + profun.Profun?.radnumer_si);
+        foreach (string kennitala in new[] { "0101302989", "1203894569", "2511952239", "0000000000" })
+        {
+            var inntak = new WrapperTypes.Inntak { sendandi = user, kennitala = kennitala, dagsetning = DateTime.Today };
+            SIWrapper.StadaSjuklings(out var stada, ws, user, password, inntak);
+            var s = stada.StadaSjuklings;
+            Console.WriteLine("SI StadaSjuklings " + kennitala + ": " + Result(stada.Result) + (s == null ? "" : " sjukratryggdur " + s.sjukratryggdur
+                + " " + s.skyringsjukratryggdur + ", inniliggjandi " + s.inniliggjandi + ", " + s.stada + ", " + s.heimilisfang + " " + s.postnumer + " " + s.sveitafelag));
+            SIWrapper.GreidsluStada(out var greidslu, ws, user, password, inntak);
+            var g = greidslu.GreidsluStada;
+            Console.WriteLine("SI GreidsluStada " + kennitala + ": " + Result(greidslu.Result) + (g == null ? "" : " hlutfall " + g.hlutfall
+                + ", ogreittgtk " + g.ogreittgtk + ", tilvisun " + g.tilvisun + ", dagsuppfaert " + g.dagsuppfaert.ToString("yyyy-MM-dd")));
+            SIWrapper.GtkGreidsluStada(out var gtk, ws, user, password, inntak);
+            var k = gtk.GreidsluStada;
+            Console.WriteLine("SI GtkGreidsluStada " + kennitala + ": " + Result(gtk.Result) + (k == null ? "" : " " + k.nafn + ", fjolskylda "
+                + k.nafn_fjolskyldu + ", greidslumark " + k.greidslumark + ", " + k.sveitarfelag));
+        }
+        SIWrapper.Tryggingaskra(out var skra, ws, user, password, user);
+        Console.WriteLine("SI Tryggingaskra: " + Result(skra.Result) + " " + skra.Tryggingaskra?.skraarheiti);
+        if (skra.Tryggingaskra != null) Console.Write(Encoding.UTF8.GetString(skra.Tryggingaskra.skra));
+        SIWrapper.Profun(out var refused, ws, user, "wrong-password", user);
+        Console.WriteLine("SI Profun with a wrong password: " + Result(refused.Result));
     }
+
+    static string Result(WrapperTypes.IResultItem result) => result.Success ? "OK" : "FAILED " + result.Message.Trim();
 }

@@ -31,7 +31,9 @@ namespace SI
             b.SendTimeout = new TimeSpan(0,0,5);
             b.BypassProxyOnLocal = false;
             b.TransactionFlow = false;
+#if NETFRAMEWORK
             b.HostNameComparisonMode = HostNameComparisonMode.StrongWildcard;
+#endif
             b.MaxBufferPoolSize = 524288;
             b.MaxReceivedMessageSize = 2147483647;
             b.MessageEncoding = WSMessageEncoding.Text;
@@ -61,7 +63,9 @@ namespace SI
             b.Security.Mode = SecurityMode.TransportWithMessageCredential;
             b.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
             b.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
+#if NETFRAMEWORK
             b.Security.Transport.Realm = "";
+#endif
             b.Security.Message.ClientCredentialType = MessageCredentialType.UserName;
             b.Security.Message.NegotiateServiceCredential = true;
 

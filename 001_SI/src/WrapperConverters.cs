@@ -33,8 +33,8 @@ namespace SI
         {
             WrapperTypes.GtkGreidsluStada output = new WrapperTypes.GtkGreidsluStada()
             {
-                nafn = input.nafn,
-                nafn_fjolskyldu = input.nafn_fjolskyldu,
+                nafn = input.Name,
+                nafn_fjolskyldu = input.FamilyName,
                 kennitala_fjolskyldu = input.kennitala_fjolskyldu,
                 afslattarkort = input.afslattarkort,
                 heimilisfang = input.heimilisfang,
@@ -44,8 +44,8 @@ namespace SI
                 inniliggjandi = input.inniliggjandi,
                 postnumer = input.postnumer,
                 radnumer_si = input.radnumer_si,
-                sjukratryggdur = input.sjukratryggdur,
-                skyringsjukratryggdur = input.skyringsjukratryggdur,
+                sjukratryggdur = input.HealthInsured,
+                skyringsjukratryggdur = input.HealthInsuranceNote,
                 stada = input.stada,
                 sveitarfelag = input.sveitarfelag
             };
@@ -73,8 +73,8 @@ namespace SI
                 kennitala = input.kennitala,
                 postnumer = input.postnumer,
                 radnumer_si = input.radnumer_si,
-                sjukratryggdur = input.sjukratryggdur,
-                skyringsjukratryggdur = input.skyringsjukratryggdur,
+                sjukratryggdur = input.HealthInsured,
+                skyringsjukratryggdur = input.HealthInsuranceNote,
                 stada = input.stada,
                 sveitafelag = input.sveitafelag
             };
@@ -87,8 +87,8 @@ namespace SI
             WrapperTypes.TryggingaSkra output = new WrapperTypes.TryggingaSkra()
             {
                 radnumer_si = input.radnumer_si,
-                skra = input.skra,
-                skraarheiti = input.skraarheiti
+                skra = input.FileContent,
+                skraarheiti = input.FileTitle
             };
 
             return output;

@@ -17,7 +17,9 @@ namespace webServiceBase
             myBinding.SendTimeout.Add(new TimeSpan(0, 0, 5));
             myBinding.BypassProxyOnLocal = false;
             myBinding.TransactionFlow = false;
+#if NETFRAMEWORK
             myBinding.HostNameComparisonMode = HostNameComparisonMode.StrongWildcard;
+#endif
             myBinding.MaxBufferPoolSize = 524288;
             myBinding.MaxReceivedMessageSize = 65536;
             myBinding.MessageEncoding = WSMessageEncoding.Text;
@@ -35,7 +37,9 @@ namespace webServiceBase
             myBinding.Security.Mode = SecurityMode.TransportWithMessageCredential;
             myBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
             myBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
+#if NETFRAMEWORK
             myBinding.Security.Transport.Realm = "";
+#endif
             myBinding.Security.Message.ClientCredentialType = MessageCredentialType.UserName;
             myBinding.Security.Message.NegotiateServiceCredential = true;
         }

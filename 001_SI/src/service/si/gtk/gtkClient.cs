@@ -10,6 +10,7 @@ namespace SI.service.si.gtk {
         public gtkClient() {
         }
         
+#if NETFRAMEWORK
         public gtkClient(string endpointConfigurationName) : 
                 base(endpointConfigurationName) {
         }
@@ -22,6 +23,7 @@ namespace SI.service.si.gtk {
                 base(endpointConfigurationName, remoteAddress) {
         }
         
+#endif
         public gtkClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
         }

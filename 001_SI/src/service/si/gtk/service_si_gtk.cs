@@ -1,4 +1,4 @@
-namespace SI.service.si.gtk {
+namespace SI.service.si.gtk.xml {
     using System.Xml.Serialization;
     using System;
     using System.Diagnostics;
@@ -269,9 +269,11 @@ namespace SI.service.si.gtk {
         }
     }
 
+}
+namespace SI.service.si.gtk {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://ws.elbelia.is/gtk", ConfigurationName="service.si.gtk.gtk")]
-    internal interface gtk {
+    internal interface IPayments {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://ws.elbelia.is/gtk/gtk/profun", ReplyAction="http://ws.elbelia.is/gtk/gtk/profunResponse")]
         SI.service.si.gtk.ProfunType profun(string sendandi);

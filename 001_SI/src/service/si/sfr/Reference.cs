@@ -13,6 +13,7 @@ namespace SI.service.si.sfr {
         public sfrClient() {
         }
         
+#if NETFRAMEWORK
         public sfrClient(string endpointConfigurationName) : 
                 base(endpointConfigurationName) {
         }
@@ -25,6 +26,7 @@ namespace SI.service.si.sfr {
                 base(endpointConfigurationName, remoteAddress) {
         }
         
+#endif
         public sfrClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
         }

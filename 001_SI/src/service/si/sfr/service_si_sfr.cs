@@ -1,4 +1,4 @@
-namespace SI.service.si.sfr {
+namespace SI.service.si.sfr.xml {
     using System.Xml.Serialization;
     using System;
     using System.Diagnostics;
@@ -439,9 +439,11 @@ namespace SI.service.si.sfr {
         }
     }
 
+}
+namespace SI.service.si.sfr {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://ws.elbelia.is/sfr", ConfigurationName="service.si.sfr.sfr")]
-    internal interface sfr {
+    internal interface IBenefits {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://ws.elbelia.is/sfr/sfr/profun", ReplyAction="http://ws.elbelia.is/sfr/sfr/profunResponse")]
         SI.service.si.sfr.ProfunType profun(string sendandi);
