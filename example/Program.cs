@@ -4,6 +4,7 @@
 using System;
 using System.Text;
 using SI;
+using bradenex;
 using USIP_DLLAM;
 
 static class Program
@@ -41,6 +42,24 @@ static class Program
         if (skra.Tryggingaskra != null) Console.Write(Encoding.UTF8.GetString(skra.Tryggingaskra.skra));
         SIWrapper.Profun(out var refused, ws, user, "wrong-password", user);
         Console.WriteLine("SI Profun with a wrong password: " + Result(refused.Result));
+
+        IHtmServiceInterface htm = new HtmService();
+        var htmTest = htm.GetTestResponse(user, password, ws, user);
+        Console.WriteLine("htm GetTestResponse: " + htmTest.success + " " + htmTest.test?.serialNr + htmTest.ErrorMessage);
+        foreach (string kennitala in new[] { "0101302989", "1203894569" })
+        {
+            var qa = htm.GetQuantityAuthorization(user, password, ws, user, new QAInput { ssn = kennitala, itemISO = "093024" });
+            Console.WriteLine("htm GetQuantityAuthorization " + kennitala + " 093024: " + qa.success + qa.ErrorMessage + " serialNr " + qa.qaOut?.serialNr);
+            foreach (var a in qa.qaOut?.authorizations ?? new QuantityAuthorization[0])
+                Console.WriteLine("  " + a.authNumber + " " + a.itemName + " (" + a.itemDesc + ") " + a.refundPercent + "%, max " + a.maxRefundPerItem
+                    + ", next " + a.QuantityAuthorizationOfNextAdmission + " in " + a.monthOfNextAdmission);
+        }
+        var sa = htm.GetSupplierAuthorization(user, password, ws, user);
+        Console.WriteLine("htm GetSupplierAuthorization: " + sa.success + sa.ErrorMessage + " serialNr " + sa.saOut?.serialNr);
+        foreach (var a in sa.saOut?.authorizations ?? new SupplierAuthorization[0])
+            Console.WriteLine("  " + a.authNumber + " " + a.itemISO + " " + a.itemName + " " + a.itemDateFrom.ToString("yyyy-MM-dd") + ".." + a.itemDateTo.ToString("yyyy-MM-dd")
+                + ", contract " + a.contractNumber + " " + a.contractName + " " + a.contractDateFrom.ToString("yyyy-MM-dd") + ".." + a.contractDateTo.ToString("yyyy-MM-dd"));
+        Console.WriteLine("htm GetTestResponse with a wrong password: " + htm.GetTestResponse(user, "wrong-password", ws, user).ErrorMessage.Trim());
     }
 
     static string Result(WrapperTypes.IResultItem result) => result.Success ? "OK" : "FAILED " + result.Message.Trim();

@@ -3,7 +3,6 @@
 //   --user NAME:PASSWORD     a user that may sign in (repeat for more)
 using System;
 using System.Collections.Generic;
-using System.Threading;
 
 namespace WsStandIn
 {
@@ -18,9 +17,10 @@ namespace WsStandIn
                 if (args[i] == "--port") port = int.Parse(args[i + 1]);
                 if (args[i] == "--user") users[args[i + 1].Split(':')[0]] = args[i + 1].Substring(args[i + 1].IndexOf(':') + 1);
             }
-            new Server(users).Start(port);
+            var server = new Server(users);
+            server.Start(port);
             Console.WriteLine("Web services listening on https://localhost:" + port + "/");
-            Thread.Sleep(Timeout.Infinite);
+            server.WaitForShutdown();
         }
     }
 }

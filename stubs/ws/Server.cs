@@ -18,6 +18,7 @@ using System.Xml.Linq;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 
 namespace WsStandIn
@@ -55,6 +56,7 @@ namespace WsStandIn
         {
             this.users = users;
             AddSfr();
+            AddHtm();
         }
 
         public void Start(int port)
@@ -68,7 +70,7 @@ namespace WsStandIn
             app.StartAsync().Wait();
         }
 
-        public void Stop() { app?.StopAsync().Wait(); }
+        public void WaitForShutdown() { app.WaitForShutdown(); }
 
         int NextSerial() => Interlocked.Increment(ref serial);
 

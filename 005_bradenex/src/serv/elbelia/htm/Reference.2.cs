@@ -17,6 +17,7 @@ namespace bradenex.serv.elbelia.htm {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int radnumerField;
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public int radnumer {
@@ -63,6 +64,7 @@ namespace bradenex.serv.elbelia.htm {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string naestauttektField;
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public int nnr {
@@ -74,6 +76,7 @@ namespace bradenex.serv.elbelia.htm {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public string heimildtiluttektar {
@@ -85,6 +88,7 @@ namespace bradenex.serv.elbelia.htm {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public string gjaldalidur {
@@ -96,6 +100,7 @@ namespace bradenex.serv.elbelia.htm {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public string gjaldalidurheiti {
@@ -107,6 +112,7 @@ namespace bradenex.serv.elbelia.htm {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public string gjaldalidurskyring {
@@ -118,6 +124,7 @@ namespace bradenex.serv.elbelia.htm {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public string hamarksistykki {
@@ -129,6 +136,7 @@ namespace bradenex.serv.elbelia.htm {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public int hlutfallsI {
@@ -140,6 +148,7 @@ namespace bradenex.serv.elbelia.htm {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public string naestauttekt {
@@ -165,6 +174,7 @@ namespace bradenex.serv.elbelia.htm {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private MagnHeimild[] heimildirField;
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public MagnHeimild[] heimildir {
@@ -186,132 +196,6 @@ namespace bradenex.serv.elbelia.htm {
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(HeimildBirgja[]))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(HtmHeimildirBirgjaSvar))]
     public partial class HeimildBirgja : object {
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int nnrField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.DateTime dagssamningsfraField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.DateTime dagssamningstilField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int numersamningsField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string heitisamningsField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.DateTime dagsgjaldalidsfraField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.DateTime dagsgjaldalidstilField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string gjaldalidurField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string gjaldalidurheitiField;
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public int nnr {
-            get {
-                return this.nnrField;
-            }
-            set {
-                this.nnrField = value;
-            }
-        }
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public System.DateTime dagssamningsfra {
-            get {
-                return this.dagssamningsfraField;
-            }
-            set {
-                this.dagssamningsfraField = value;
-            }
-        }
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public System.DateTime dagssamningstil {
-            get {
-                return this.dagssamningstilField;
-            }
-            set {
-                this.dagssamningstilField = value;
-            }
-        }
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public int numersamnings {
-            get {
-                return this.numersamningsField;
-            }
-            set {
-                this.numersamningsField = value;
-            }
-        }
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public string heitisamnings {
-            get {
-                return this.heitisamningsField;
-            }
-            set {
-                this.heitisamningsField = value;
-            }
-        }
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public System.DateTime dagsgjaldalidsfra {
-            get {
-                return this.dagsgjaldalidsfraField;
-            }
-            set {
-                this.dagsgjaldalidsfraField = value;
-            }
-        }
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public System.DateTime dagsgjaldalidstil {
-            get {
-                return this.dagsgjaldalidstilField;
-            }
-            set {
-                this.dagsgjaldalidstilField = value;
-            }
-        }
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public string gjaldalidur {
-            get {
-                return this.gjaldalidurField;
-            }
-            set {
-                this.gjaldalidurField = value;
-            }
-        }
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public string gjaldalidurheiti {
-            get {
-                return this.gjaldalidurheitiField;
-            }
-            set {
-                this.gjaldalidurheitiField = value;
-            }
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -327,6 +211,7 @@ namespace bradenex.serv.elbelia.htm {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private HeimildBirgja[] heimildirbirgjaField;
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public HeimildBirgja[] heimildirbirgja {

@@ -1,10 +1,6 @@
 namespace bradenex.serv.elbelia.htm {
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="HeimildBirgja", Namespace="http://schemas.datacontract.org/2004/07/htm")]
-    internal class HeimildBirgja : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+    partial class HeimildBirgja : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
         
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
@@ -180,6 +176,7 @@ namespace bradenex.serv.elbelia.htm {
         public HtmClient() {
         }
         
+#if NETFRAMEWORK
         public HtmClient(string endpointConfigurationName) : 
                 base(endpointConfigurationName) {
         }
@@ -192,6 +189,7 @@ namespace bradenex.serv.elbelia.htm {
                 base(endpointConfigurationName, remoteAddress) {
         }
         
+#endif
         public HtmClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
         }
