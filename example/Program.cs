@@ -5,6 +5,7 @@ using System;
 using System.Text;
 using SI;
 using bradenex;
+using ws_si_lek;
 using USIP_DLLAM;
 
 static class Program
@@ -60,6 +61,24 @@ static class Program
             Console.WriteLine("  " + a.authNumber + " " + a.itemISO + " " + a.itemName + " " + a.itemDateFrom.ToString("yyyy-MM-dd") + ".." + a.itemDateTo.ToString("yyyy-MM-dd")
                 + ", contract " + a.contractNumber + " " + a.contractName + " " + a.contractDateFrom.ToString("yyyy-MM-dd") + ".." + a.contractDateTo.ToString("yyyy-MM-dd"));
         Console.WriteLine("htm GetTestResponse with a wrong password: " + htm.GetTestResponse(user, "wrong-password", ws, user).ErrorMessage.Trim());
+
+        ILekServiceInterface lek = new LekService();
+        var lekTest = lek.GetTestResponse(user, password, ws, user);
+        Console.WriteLine("lek GetTestResponse: " + lekTest.success + " " + lekTest.test?.serialNr + lekTest.ErrorMessage);
+        foreach (var (kennitala, medicines) in new[] { ("0101302989", new[] { "028101", "493215" }), ("1203894569", new[] { "114827" }), ("0101302989", new[] { "999999" }) })
+        {
+            var input = new ws_si_lek.PaymentInput { employee = "0303753129", ssn = kennitala, date = DateTime.Today, siType = "L", prescriptionNr = "R-1001",
+                medicinesIn = new ws_si_lek.MedicineInput[medicines.Length] };
+            for (int i = 0; i < medicines.Length; i++)
+                input.medicinesIn[i] = new ws_si_lek.MedicineInput { lineNr = i + 1, nordicCoding = medicines[i], doctorNr = 1234, prescriptionDate = DateTime.Today, quantity = 1 };
+            var pp = lek.GetPaymentParticipation(user, password, ws, user, input);
+            var po = pp.po;
+            Console.WriteLine("lek GetPaymentParticipation " + kennitala + " " + string.Join(",", medicines) + ": " + pp.success + pp.ErrorMessage + (po == null ? ""
+                : " tokst " + po.success + " " + po.errorDesc + ", serialNr " + po.serialNr + ", insured " + po.insured + " " + po.insuredDesc + ", certificate " + po.certificate + ", " + po.status));
+            foreach (var m in po?.medicinesOut ?? new ws_si_lek.MedicineOutput[0])
+                Console.WriteLine("  line " + m.lineNr + ": tag " + m.paymentTag + ", certificate accepted " + m.certificateAccepted + " "
+                    + m.certificateDateFrom.ToString("yyyy-MM-dd") + ".." + m.certificateDateTo.ToString("yyyy-MM-dd"));
+        }
     }
 
     static string Result(WrapperTypes.IResultItem result) => result.Success ? "OK" : "FAILED " + result.Message.Trim();

@@ -33,7 +33,7 @@ namespace WsStandIn
     {
         public string User;
         public XElement Request;
-        public string this[string name] => (string)Request.Elements().FirstOrDefault(e => e.Name.LocalName == name);
+        public string this[string name] => Server.Value(Request, name);
     }
 
     public partial class Server
@@ -57,6 +57,7 @@ namespace WsStandIn
             this.users = users;
             AddSfr();
             AddHtm();
+            AddLek();
         }
 
         public void Start(int port)
@@ -103,6 +104,19 @@ namespace WsStandIn
                 return (parts[0], record.TryGetProperty(parts[parts.Length - 1], out JsonElement v) ? (object)v : null);
             }).ToArray();
         }
+
+        public static string Value(XElement record, string name)
+        {
+            return (string)record.Elements().FirstOrDefault(e => e.Name.LocalName == name);
+        }
+
+        // The records of a list in the data that fit a condition.
+        IEnumerable<JsonElement> Records(string list, Func<JsonElement, bool> fits)
+        {
+            return data.GetProperty(list).EnumerateArray().Where(fits).ToList();
+        }
+
+        static string Text(JsonElement record, string name) => record.GetProperty(name).ToString();
 
         JsonElement Person(string kennitala)
         {
