@@ -6,6 +6,7 @@ using System.Text;
 using SI;
 using bradenex;
 using ws_si_lek;
+using altabex;
 using USIP_DLLAM;
 
 static class Program
@@ -78,6 +79,18 @@ static class Program
             foreach (var m in po?.medicinesOut ?? new ws_si_lek.MedicineOutput[0])
                 Console.WriteLine("  line " + m.lineNr + ": tag " + m.paymentTag + ", certificate accepted " + m.certificateAccepted + " "
                     + m.certificateDateFrom.ToString("yyyy-MM-dd") + ".." + m.certificateDateTo.ToString("yyyy-MM-dd"));
+        }
+
+        ISfrServiceInterface sfr = new SfrService();
+        var sfrTest = sfr.GetTestResponse(user, password, ws, user);
+        Console.WriteLine("altabex GetTestResponse: " + sfrTest.success + " " + sfrTest.test?.serialNr + sfrTest.ErrorMessage);
+        foreach (string kennitala in new[] { "1203894569", "2511952239", "0000000000" })
+        {
+            var status = sfr.GetCustomerStatus(user, password, ws, user, new CustomerInput { ssn = kennitala, date = DateTime.Today, employee = "0303753129" });
+            var co = status.co;
+            Console.WriteLine("altabex GetCustomerStatus " + kennitala + ": " + status.success + " " + status.ErrorMessage?.Trim() + (co == null ? "" : "serialNr " + co.serialNr
+                + ", inHospital " + co.inHospital + ", insured " + co.insured + " " + co.notInsuredInfo + ", discountCard " + co.discountCard + ", " + co.status
+                + ", " + co.address + " " + co.postCode + " " + co.town));
         }
     }
 

@@ -310,6 +310,7 @@ namespace altabex.serv.elbelia.sfr
         {
         }
 
+#if NETFRAMEWORK
         public sfrClient(string endpointConfigurationName) :
                 base(endpointConfigurationName)
         {
@@ -325,6 +326,7 @@ namespace altabex.serv.elbelia.sfr
         {
         }
 
+#endif
         public sfrClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) :
                 base(binding, remoteAddress)
         {
