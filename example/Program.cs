@@ -7,6 +7,7 @@ using SI;
 using bradenex;
 using ws_si_lek;
 using altabex;
+using ws_si_lks;
 using USIP_DLLAM;
 
 static class Program
@@ -92,6 +93,40 @@ static class Program
                 + ", inHospital " + co.inHospital + ", insured " + co.insured + " " + co.notInsuredInfo + ", discountCard " + co.discountCard + ", " + co.status
                 + ", " + co.address + " " + co.postCode + " " + co.town));
         }
+
+        ILksServiceInterface lks = new LksService();
+        var lksTest = lks.GetTestResponse(user, password, ws, user);
+        Console.WriteLine("lks GetTestResponse: " + lksTest.success + " " + lksTest.test?.serialNr + lksTest.ErrorMessage);
+        string[] lksMedicines = { "028101", "114827", "493215" };
+        var pi = new ws_si_lks.PaymentInput { employee = "0303753129", ssn = "0101302989", date = DateTime.Today, siType = "L", prescriptionNr = 1001 };
+        pi.CreateMedicinesIn(lksMedicines.Length);
+        for (int i = 0; i < lksMedicines.Length; i++)
+            pi.AddMedicine(i, new ws_si_lks.MedicineInput { lineNr = i + 1, nordicCoding = lksMedicines[i], quantity = 1, prescriptionDate = DateTime.Today });
+        var participation = lks.GetPaymentParticipation(user, password, ws, user, pi);
+        var lp = participation.po;
+        Console.WriteLine("lks GetPaymentParticipation 0101302989: " + participation.success + participation.ErrorMessage + (lp == null ? "" : " serialSI " + lp.serialSI
+            + ", " + lp.name + ", insured " + lp.insured + ", " + lp.status + ", level " + lp.level + ", " + lp.percent + "%, period from " + lp.startOfPeriod.ToString("yyyy-MM-dd")
+            + " paid " + lp.periodPayed + ", valid to " + lp.validToEndOf.ToString("yyyy-MM-dd") + "; total " + lp.totalAmount + ", participation " + lp.totalParticipationAmount
+            + ", excess " + lp.totalExcessAmount + ", SI " + lp.totalSIAmount + ", customer " + lp.totalCustomerAmount + " (calculated " + lp.totalCustomerCalculatedAmount + ")"));
+        foreach (var m in lp?.medicinesOut ?? new ws_si_lks.MedicineOutput[0])
+            Console.WriteLine("  line " + m.lineNr + " " + m.nordicCoding + " " + m.paymentTagLSV + "/" + m.paymentTag + ": reference " + m.referencePrice + ", participation "
+                + m.participationAmount + ", excess " + m.excessAmount + ", SI " + m.SIAmount + ", customer " + m.CustomerAmount + " (calculated " + m.CustomerCalculatedAmount
+                + "), certificate " + m.certificateAccepted + " " + m.info);
+        foreach (string kennitala in new[] { "1203894569", "0101302989" })
+        {
+            var status = lks.GetCustomerStatus(user, password, ws, user, new CustomerInput { ssn = kennitala, date = DateTime.Today, employee = "0303753129" });
+            Console.WriteLine("lks GetCustomerStatus " + kennitala + ": " + status.success + status.ErrorMessage + (status.co == null ? "" : " inHospital " + status.co.inHospital
+                + ", insured " + status.co.insured + ", discountCard " + status.co.discountCard + ", " + status.co.status + ", " + status.co.town));
+        }
+        var ri = new RequestsInput { employee = "0303753129" };
+        int[] serials = { 5001, 5002, 5003 };
+        ri.CreateRequestsIn(serials.Length);
+        for (int i = 0; i < serials.Length; i++)
+            ri.AddRequest(i, new Request { lineNr = i + 1, prescriptionSerialNr = serials[i] });
+        var active = lks.GetActiveRequests(user, password, ws, user, ri);
+        Console.WriteLine("lks GetActiveRequests: " + active.success + active.ErrorMessage + " serialNr " + active.ro?.serialNr);
+        foreach (var r in active.ro?.Requests ?? new Request[0])
+            Console.WriteLine("  line " + r.lineNr + " request " + r.prescriptionSerialNr + " active " + r.Active);
     }
 
     static string Result(WrapperTypes.IResultItem result) => result.Success ? "OK" : "FAILED " + result.Message.Trim();

@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using altabex;
 
 namespace ws_si_lks
 {

@@ -58,6 +58,7 @@ namespace WsStandIn
             AddSfr();
             AddHtm();
             AddLek();
+            AddLks();
         }
 
         public void Start(int port)
