@@ -17,6 +17,26 @@ namespace WsStandIn
             return c.Request.Elements().FirstOrDefault(e => e.Name.LocalName == name)?.Elements() ?? Enumerable.Empty<XElement>();
         }
 
+        JsonElement Medicine(string norrvnr)
+        {
+            return Records("medicines", m => Text(m, "norrvnr") == norrvnr).FirstOrDefault();
+        }
+
+        // The person's certificate for a medicine, if held, and whether it holds on the date.
+        (JsonElement Record, bool Held, bool Valid) Certificate(string kennitala, string norrvnr, DateTime date)
+        {
+            JsonElement record = Records("certificates", x => Text(x, "kennitala") == kennitala && Text(x, "norrvnr") == norrvnr).FirstOrDefault();
+            bool held = record.ValueKind != JsonValueKind.Undefined;
+            return (record, held, held && DateTime.Parse(Text(record, "fra")) <= date && date <= DateTime.Parse(Text(record, "til")));
+        }
+
+        // A certificate's members in the answer for a medicine line.
+        static (string, object)[] CertificateMembers(JsonElement record, bool held, bool accepted)
+        {
+            return new (string, object)[] { ("lyfjaskirteini_fra", held ? Text(record, "fra") : null),
+                ("lyfjaskirteini_til", held ? Text(record, "til") : null), ("lyfjaskirteini_aheiti", held ? (accepted ? 1 : 0) : (int?)null) };
+        }
+
         void AddLek()
         {
             const string lek = "http://pws.elbelia.is/lek/lek/";
@@ -30,16 +50,13 @@ namespace WsStandIn
                 foreach (XElement line in Lines(c, "lyf"))
                 {
                     string norrvnr = Value(line, "norrvnr");
-                    JsonElement medicine = Records("medicines", m => Text(m, "norrvnr") == norrvnr).FirstOrDefault();
+                    JsonElement medicine = Medicine(norrvnr);
                     if (medicine.ValueKind == JsonValueKind.Undefined)
                         return Members(LekTypes, ("tokst", 0), ("radnumer_si", NextSerial()), ("villulysing", "Norrænt vörunúmer " + norrvnr + " finnst ekki"));
-                    JsonElement certificate = Records("certificates", x => Text(x, "kennitala") == c["kennitala"] && Text(x, "norrvnr") == norrvnr).FirstOrDefault();
-                    bool held = certificate.ValueKind != JsonValueKind.Undefined;
-                    bool valid = held && DateTime.Parse(Text(certificate, "fra")) <= date && date <= DateTime.Parse(Text(certificate, "til"));
-                    certified |= valid;
-                    lines.Add(new XElement(LekTypes + "greidsluthatttakaRec", Members(LekTypes, ("linunumer", Value(line, "linunumer")),
-                        ("greidslumerking", Text(medicine, "greidslumerking")), ("lyfjaskirteini_fra", held ? Text(certificate, "fra") : null),
-                        ("lyfjaskirteini_til", held ? Text(certificate, "til") : null), ("lyfjaskirteini_aheiti", held ? (valid ? 1 : 0) : (int?)null))));
+                    var certificate = Certificate(c["kennitala"], norrvnr, date);
+                    certified |= certificate.Valid;
+                    lines.Add(new XElement(LekTypes + "greidsluthatttakaRec", Members(LekTypes, CertificateMembers(certificate.Record, certificate.Held,
+                        certificate.Valid).Append(("linunumer", Value(line, "linunumer"))).Append(("greidslumerking", Text(medicine, "greidslumerking"))).ToArray())));
                 }
                 return Members(LekTypes, ("tokst", 1), ("radnumer_si", NextSerial()), ("sjukratryggdur", Text(person, "sjukratryggdur")),
                     ("skyring_sjukratryggdur", Text(person, "skyringsjukratryggdur")), ("lyfjaskirteini", certified ? 1 : 0),

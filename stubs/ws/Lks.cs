@@ -15,8 +15,7 @@ namespace WsStandIn
         {
             const string lks = "http://ws.elbelia.is/lks/ILks/";
             operations[lks + "profun"] = c => Members(LksTypes, ("radnumer_si", NextSerial()));
-            operations[lks + "stadaeinstaklings"] = c => Members(LksTypes, Pick(Person(c["kennitala"]), "afslattarkort", "heimilisfang",
-                "inniliggjandi", "postnumer", "sjukratryggdur", "skyringsjukratryggdur", "stada", "sveitafelag")
+            operations[lks + "stadaeinstaklings"] = c => Members(LksTypes, Pick(Person(c["kennitala"]), StatusFields)
                 .Append(("radnumer_si", NextSerial())).ToArray());
             operations[lks + "favirkarbeidnir"] = c =>
             {
@@ -49,7 +48,7 @@ namespace WsStandIn
             {
                 string norrvnr = Value(line, "norrvnr");
                 var members = new List<(string, object)> { ("linunumer", Value(line, "linunumer")), ("norrvnr", norrvnr) };
-                JsonElement medicine = Records("medicines", m => Text(m, "norrvnr") == norrvnr).FirstOrDefault();
+                JsonElement medicine = Medicine(norrvnr);
                 if (medicine.ValueKind == JsonValueKind.Undefined)
                 {
                     members.Add(("upplysingar", "Norrænt vörunúmer " + norrvnr + " finnst ekki"));
@@ -60,9 +59,8 @@ namespace WsStandIn
                 int amount = int.Parse(Value(line, "upphaed") ?? "0");
                 int price = amount > 0 ? amount : int.Parse(Text(medicine, "verd")) * quantity;
                 int reference = Math.Min(price, int.Parse(Text(medicine, "vidmidunarverd")) * quantity);
-                JsonElement certificate = Records("certificates", x => Text(x, "kennitala") == c["kennitala"] && Text(x, "norrvnr") == norrvnr).FirstOrDefault();
-                bool held = certificate.ValueKind != JsonValueKind.Undefined;
-                bool valid = insured && held && DateTime.Parse(Text(certificate, "fra")) <= date && date <= DateTime.Parse(Text(certificate, "til"));
+                var certificate = Certificate(c["kennitala"], norrvnr, date);
+                bool valid = insured && certificate.Valid;
                 int participation = valid ? 0 : (int)Math.Round(reference * share / 100m);
                 int excess = price - reference;
                 int calculated = participation + excess;
@@ -72,9 +70,8 @@ namespace WsStandIn
                 members.AddRange(new (string, object)[] { ("greidslumerking_lsv", Text(medicine, "lsv")),
                     ("greidslumerking", valid ? "S" : Text(medicine, "greidslumerking")), ("vidmidunarverd", reference),
                     ("greidsluthatttaka", participation), ("umframverd", excess), ("si_upphaed", si), ("vidskiptavinur", customer),
-                    ("vidskiptavinur_reiknad", calculated), ("lyfjaskirteini_fra", held ? Text(certificate, "fra") : null),
-                    ("lyfjaskirteini_til", held ? Text(certificate, "til") : null), ("lyfjaskirteini_aheiti", held ? (valid ? 1 : 0) : (int?)null),
-                    ("upplysingar", valid ? "Lyfjaskírteini gildir" : "") });
+                    ("vidskiptavinur_reiknad", calculated), ("upplysingar", valid ? "Lyfjaskírteini gildir" : "") });
+                members.AddRange(CertificateMembers(certificate.Record, certificate.Held, valid));
                 lines.Add(new XElement(LksTypes + "lyfRec", Members(LksTypes, members.ToArray())));
                 total += price; totalParticipation += participation; totalExcess += excess; totalSI += si; totalCustomer += customer; totalCalculated += calculated;
             }

@@ -12,12 +12,15 @@ namespace WsStandIn
     {
         static readonly XNamespace Interfaces = "http://schemas.datacontract.org/2004/07/Interfaces";
 
+        // The person's status as sfr's stadasjuklings and lks's stadaeinstaklings give it (besides kennitala and radnumer_si).
+        static readonly string[] StatusFields = { "afslattarkort", "heimilisfang", "inniliggjandi", "postnumer", "sjukratryggdur",
+            "skyringsjukratryggdur", "stada", "sveitafelag" };
+
         void AddSfr()
         {
             const string sfr = "http://ws.elbelia.is/sfr/sfr/", gtk = "http://ws.elbelia.is/gtk/gtk/";
             operations[sfr + "profun"] = operations[gtk + "profun"] = c => Members(Interfaces, ("radnumer_si", NextSerial()));
-            operations[sfr + "stadasjuklings"] = c => Members(Interfaces, Pick(Person(c["kennitala"]), "afslattarkort", "heimilisfang",
-                "inniliggjandi", "kennitala", "postnumer", "sjukratryggdur", "skyringsjukratryggdur", "stada", "sveitafelag")
+            operations[sfr + "stadasjuklings"] = c => Members(Interfaces, Pick(Person(c["kennitala"]), StatusFields.Append("kennitala").ToArray())
                 .Append(("radnumer_si", NextSerial())).ToArray());
             operations[sfr + "greidslustada"] = c => Members(Interfaces, Pick(Person(c["kennitala"]), "afslattarkort", "dagsuppfaert",
                 "heimilisfang", "hlutfall", "inniliggjandi", "kennitala", "nafn", "ogreittgtk", "postnumer", "sjukratryggdur",
