@@ -107,6 +107,9 @@ public class UsipTests : System.IDisposable
         Assert.False(pos.PurchaseTransaction("12345"));
         Assert.StartsWith("VILLA", pos.GetVerboseResult());
         Assert.Equal(voidRequest, terminal.LastRequest);
+        pos.PosPrintMerchant();
+        pos.PosPrintCardholder();
+        Assert.Equal(voidRequest, terminal.LastRequest);
     }
 
     [Fact]
@@ -115,8 +118,11 @@ public class UsipTests : System.IDisposable
         Connect();
         pos.SetCVmandatory(true);
         Assert.True(pos.PurchaseTransaction("10000"));
+        string msgId = pos.GetValue("MsgID");
         pos.SetCV_Constant("1234");
         Assert.False(pos.PurchaseTransaction("10000"));
+        Assert.Equal("VILLA - CHECK GILDI EKKI RÉTT Í SVARI", pos.GetVerboseResult());
+        Assert.False(pos.VoidTransaction("10000", "1234", msgId));
         Assert.Equal("VILLA - CHECK GILDI EKKI RÉTT Í SVARI", pos.GetVerboseResult());
     }
 
@@ -191,6 +197,10 @@ public class UsipTests : System.IDisposable
         Assert.StartsWith("MsgType=0810&MsgCode=202&", pos.PrintTransactionsLog());
         Assert.True(pos.LinePrint(string.Concat(Enumerable.Repeat("Lína;", 100))));
         Assert.EndsWith("&MiscPrint=" + string.Concat(Enumerable.Repeat("Lína;", 19)) + "&", terminal.LastRequest);
+        Assert.True(pos.LinePrint(new string('x', 450)));
+        Assert.EndsWith("&MiscPrint=" + new string('x', 450) + "&", terminal.LastRequest);
+        Assert.True(pos.LinePrint(new string('x', 600)));
+        Assert.EndsWith("&MiscPrint=" + new string('x', 100) + "&", terminal.LastRequest);
         pos.LastReceipt();
         Assert.Contains("[N][C]AFRIT", Receipt());
     }
@@ -232,7 +242,9 @@ public class UsipTests : System.IDisposable
     {
         var core = new Core();
         Assert.Equal("Tenging komin við posa", core.Tenging("127.0.0.1:" + port, 0));
-        Assert.StartsWith("MsgType=0810&MsgCode=300&", core.Senda_RAW_streng("MsgType=0800&MsgCode=300&"));
+        string ping = core.Senda_RAW_streng("MsgType=0800&MsgCode=300&");
+        Assert.StartsWith("MsgType=0810&MsgCode=300&", ping);
+        Assert.EndsWith("&", ping);
         Assert.Equal("VILLA - Tímarof í aðgerð", core.Skilabod_lesa());
         string reply = core.Senda_upphaed(0, "0100", "10000", "", "", "0", 0, "4444", "123");
         Assert.Equal("Check gildi rétt í svari", core.Check_CV(reply, "10000", "4444", "123"));
@@ -240,6 +252,24 @@ public class UsipTests : System.IDisposable
         Assert.StartsWith("MsgType=0810&MsgCode=500&", core.Prent_Heildarlisti("[N][L]Lína 1\r\n[N][L]Lína 2\r\n", 0, "4444", "123"));
         Assert.Contains("&MiscPrint=[O]Lína 1;[O]Lína 2;;;;;&", terminal.LastRequest);
         Assert.StartsWith("MsgType=0810&MsgCode=203&", core.Prenta_Sidustu("4444", 0, "123"));
+        core.Aftenging();
+    }
+
+    [Fact]
+    public void CoreRefusesWhatItCannotSendOrRead()
+    {
+        var core = new Core();
+        core.Tenging("127.0.0.1:" + port, 0);
+        string reply = core.Senda_upphaed(0, "0100", "10000", "", "", "0", 0, "4444", "123");
+        string sent = terminal.LastRequest;
+        Assert.Equal("VILLA - AURAR Í UPPHÆÐ", core.Senda_upphaed(0, "0100", "12.50", "", "", "0", 0, "4444", "123"));
+        Assert.Equal(sent, terminal.LastRequest);
+        Assert.Contains("VIÐSKIPTI ISK  100", core.Nota(reply.Replace("&ResponseText=Samþykkt&", "&ResponseText=OK&"), 2, 1));
+        string batch = core.Senda_bunka(0, 0, "4444", "123");
+        Assert.True(core.Bunki_sendur(batch));
+        batch = batch.Replace("&ResponseText=Good file - bunki ", "&ResponseText=Villa&Bunki=");
+        Assert.False(core.Bunki_sendur(batch));
+        Assert.Contains("[H][L]INNSENDINGARVILLA", core.Bunka_Nota(batch));
         core.Aftenging();
     }
 }

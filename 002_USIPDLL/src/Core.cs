@@ -315,7 +315,7 @@ namespace USIP_DLL
                 String returnStrengur;
                 cmdStr = Senda_upphaed_skilabod(PosPrint, MsgType, Upphaed, Kortnumer, Korta_tegund, Faerslunumer, CV_Constant, Random);
 
-                if (Echo==1)
+                if (Echo==1 || cmdStr.StartsWith("VILLA"))
                 {
                     return (cmdStr);
                 }
@@ -430,7 +430,7 @@ namespace USIP_DLL
             cmdStr = cmdStr + "CardType=" + Korta_tegund + "&";
             cmdStr = cmdStr + "Rand=" + Random+"&"+"Check="+CV(MsgType, Upphaed, CV_Constant, Random)+"&";
 
-            if (cmdStr.Length == 0)
+            if (!cmdStr.StartsWith("MsgType="))
             {
                 return ("VILLA - RANGT MSG");
             }
@@ -691,16 +691,20 @@ namespace USIP_DLL
                 {
                     Server.ReceiveTimeout = Timeout;
                     byte[] responseData = new byte[1000025];
-                    Server.Receive(responseData);
+                    int length = Server.Receive(responseData);
+                    if (length == 0)
+                    {
+                        return ("VILLA - Vantar tengingu - Reynið aftur");
+                    }
 
-                    string returnData = Encoding.GetEncoding("ISO-8859-15").GetString(responseData);
+                    string returnData = Encoding.GetEncoding("ISO-8859-15").GetString(responseData, 0, length);
                     readData = returnData ?? "";
                     if (readData.Length > 10)
                     {
                         if (Streng_butur(readData, "MsgType") == "")
                         {
 
-                            if (readData.Substring(0, 14) == "Message Failed")
+                            if (readData.StartsWith("Message Failed"))
                             {
                                 return (readData);
                             }
@@ -708,7 +712,7 @@ namespace USIP_DLL
                         }
                         else
                         {
-                            return (readData + readData.Length);
+                            return (readData);
 
                         }
                     }
@@ -824,7 +828,7 @@ namespace USIP_DLL
 
             if (MsgType == "0810")
             {
-                if (ResponseText.Substring(0, 9) == "Good file")
+                if (ResponseText.StartsWith("Good file"))
                 {
                     return (true);
                 }
@@ -874,6 +878,10 @@ namespace USIP_DLL
 
             Nota = Nota_global(Input_strengur, Tegund, Tungumal);
             CutOff = Nota.IndexOf("[X][X]");
+            if (CutOff == -1)
+            {
+                return ("Villa - Synjun");
+            }
             CutStrengur = Nota.Substring(0, CutOff);
             cmdStr = Nota.Substring(CutOff + 6);
             if (cmdStr.Length < 20)
@@ -900,6 +908,10 @@ namespace USIP_DLL
 
             Nota = Nota_global(Input_strengur, Tegund, Tungumal);
             CutOff = Nota.IndexOf("[X][X]");
+            if (CutOff == -1)
+            {
+                return ("Villa - Synjun");
+            }
             CutStrengur = Nota.Substring(0, CutOff);
             cmdStr = Nota.Substring(CutOff + 6);
             if (cmdStr.Length < 20)
@@ -1165,7 +1177,7 @@ namespace USIP_DLL
                     Input_nota = Input_nota + "[N][L]" + "-------------------------------------" + (char)13 + (char)10;
                     Input_nota = Input_nota + "[N][L]" + "SVAR:" + (char)13 + (char)10;
                     Input_nota = Input_nota + "[N][L]" + ResponseText + (char)13 + (char)10;
-                    if (ResponseText.Substring(0, 9) == "Good file")
+                    if (ResponseText.StartsWith("Good file"))
                     {
                         Input_nota = Input_nota + "[H][L]" + "BUNKI SENDUR" + (char)13 + (char)10;
                         Input_nota = Input_nota + "[N][L]" + "POSI TÓMUR OG TILBÚINN TIL NOTKUNAR" + (char)13 + (char)10;
@@ -1275,7 +1287,7 @@ namespace USIP_DLL
             {
                 Skrifada = true;
             }
-            if (ResponseText.Substring(0, 5) == "VILLA")
+            if (ResponseText.StartsWith("VILLA"))
             {
                 return ("");
             }

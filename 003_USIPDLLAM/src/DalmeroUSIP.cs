@@ -37,7 +37,7 @@ namespace USIP_DLLAM
 
         public bool VerifyVersion(string version)
         {
-            return (version.CompareTo(automation_version) <= 0);
+            return (new System.Version(version).CompareTo(new System.Version(automation_version)) <= 0);
         }
 
         //** Interface - Connection ****************************************
@@ -175,7 +175,7 @@ namespace USIP_DLLAM
 			bool result = true;
 			if (transAmount.Substring(transAmount.Length - 2, 2) != "00")
 			{
-				throw new System.Exception("Aurar í upphæð");
+				throw new System.ArgumentOutOfRangeException("transAmount", "Aurar í upphæð");
 			}
 			if (long.Parse(transAmount) > 9999999900)
 			{
@@ -328,16 +328,7 @@ namespace USIP_DLLAM
 											CV_Constant, 
 											Rand);
 			OutputDebugString("USIPReply: " + result);
-			if ((result.StartsWith("VILLA") == true) || (result.StartsWith("Message") == true))
-			{
-				reply = "ResponseText=" + result + "&";
-				return false;
-			}
-
-			reply = result;
-			PrepareReceipt(usip.Nota(reply, ReceiptVersion, ReceiptLanguage));
-			usip.Senda_Message_delivered(reply, 0);
-			return usip.Faersla_heimilud(reply);
+			return checkResponse(result, transamount, Rand);
 		}
 
 
@@ -734,16 +725,24 @@ namespace USIP_DLLAM
 			int i = 0;
 			int maxsize = 400;
 			string line = "";
+			bool printed = true;
 			while (lines.Length > maxsize) {
 				i = 0;
 				while ( (i = i + 1)<(100) ) {
 					
-					if (lines.Substring(i+maxsize, 1) == ";")
+					if ((maxsize + i) + 1 >= lines.Length)
+					{
+						// the rest ends within reach: it goes as the last chunk
+						maxsize = lines.Length;
+						i = 100;
+					}
+					else if (lines.Substring(i+maxsize, 1) == ";" || i == 99)
 					{
 						line = lines.Substring(0, (maxsize + i) + 1);
 						lines = lines.Substring((maxsize + i) + 1);
 						Rand = usip.Rand();
 						result = usip.Prent_lina(CV_Constant, 0, Rand, line);
+						printed = printed && usip.Streng_butur(result, "MsgType") == "0810";
 						i = 100;
 					}
 				}
@@ -751,7 +750,7 @@ namespace USIP_DLLAM
 			Rand = usip.Rand();
 			result = usip.Prent_lina(CV_Constant, 0, Rand, lines);
 			string msgType = usip.Streng_butur(result, "MsgType");
-			if (msgType == "0810")
+			if (msgType == "0810" && printed)
 			{
 				return true;
 			}
@@ -870,7 +869,7 @@ namespace USIP_DLLAM
 		[DispId(63)]
 		void LastReceipt();
 
-		[DispId(63)]
+		[DispId(69)]
 		bool Ping();
 
 		[DispId(64)]
