@@ -4,7 +4,6 @@ using System.Text;
 using SI.service.si.sfr;
 using SI.service.si.gtk;
 using System.ServiceModel;
-using System.Windows.Forms;
 using System.ServiceModel.Channels;
 
 
@@ -227,7 +226,6 @@ namespace SI
                     _sfrClient.Open();
                 }
                 tryggingaskraNidurstada.Tryggingaskra = WrapperConverters.ConvertToTryggingaSkra(_sfrClient.tryggingaskra(sendandi));
-                MessageBox.Show("TryggingaSkrá: " + tryggingaskraNidurstada.Tryggingaskra.skra.ToString());
                 ((WrapperTypes.ResultItem)tryggingaskraNidurstada.Result).Success = true;
             }
             catch (Exception e)

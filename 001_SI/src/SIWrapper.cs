@@ -2,7 +2,6 @@ using System;
 
 using System.ServiceModel;
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
 
 using SI.service.si.sfr;
 
