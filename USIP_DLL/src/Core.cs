@@ -495,7 +495,7 @@ namespace USIP_DLL
                 {
                     if (cmdStr.Length > 0)
                     {
-                        Server.ReceiveTimeout = 300000;
+                        Server.ReceiveTimeout = _5_MIN;
                         byte[] msg = Encoding.ASCII.GetBytes(cmdStr);
                         Server.Send(msg);
                         if (!this.Server.Connected)
@@ -1015,7 +1015,7 @@ namespace USIP_DLL
                 int i1;
                 for (i1 = 0; i1 < TotalList.Length - 1; i1++)
                 {
-                    if (TotalList.Substring(i1, 2).ToString() == "//")
+                    if (TotalList.Substring(i1, 2) == "//")
                     {
                         faerslutegundir_array[teljari_listi] = TotalList.Substring(teljari_listi2, i1 - teljari_listi2);
                         teljari_listi2 = i1 + 2;
