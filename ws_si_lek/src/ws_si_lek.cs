@@ -75,25 +75,25 @@ namespace ws_si_lek
         }
 
 
-        private PaymentOutput ConvertToPaymentOutput(serv.elbelia.lek.GreidsluThatttakaType greidsluSpike)
+        private PaymentOutput ConvertToPaymentOutput(serv.elbelia.lek.GreidsluThatttakaType svar)
         {
             PaymentOutput po = new PaymentOutput();
 
-            po.success = greidsluSpike.tokst;
-            po.errorDesc = greidsluSpike.villulysing;
-            po.serialNr = greidsluSpike.radnumer_si;
-            po.insured = greidsluSpike.sjukratryggdur;
-            po.insuredDesc = greidsluSpike.skyring_sjukratryggdur;
-            po.certificate = greidsluSpike.lyfjaskirteini;
-            po.status = greidsluSpike.stada;
-            if (greidsluSpike.greidsluthatttaka != null && greidsluSpike.greidsluthatttaka.Length > 0)
+            po.success = svar.tokst;
+            po.errorDesc = svar.villulysing;
+            po.serialNr = svar.radnumer_si;
+            po.insured = svar.sjukratryggdur;
+            po.insuredDesc = svar.skyring_sjukratryggdur;
+            po.certificate = svar.lyfjaskirteini;
+            po.status = svar.stada;
+            if (svar.greidsluthatttaka != null && svar.greidsluthatttaka.Length > 0)
             {
                 if (po.medicinesOut == null)
-                    po.medicinesOut = new MedicineOutput[greidsluSpike.greidsluthatttaka.Length];
-                for (int i = 0; i < greidsluSpike.greidsluthatttaka.Length; i++)
+                    po.medicinesOut = new MedicineOutput[svar.greidsluthatttaka.Length];
+                for (int i = 0; i < svar.greidsluthatttaka.Length; i++)
                 {
                     MedicineOutput mo = new MedicineOutput();
-                    serv.elbelia.lek.greidsluthatttakaRec rec = greidsluSpike.greidsluthatttaka[i];
+                    serv.elbelia.lek.greidsluthatttakaRec rec = svar.greidsluthatttaka[i];
                     if (rec.linunumer.HasValue)
                         mo.lineNr = rec.linunumer.Value;
                     if (rec.lyfjaskirteini_fra.HasValue)
